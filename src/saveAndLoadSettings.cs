@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using SerialBMSPelnerix;
+using F4ToArduino.class1;
 using static SerialBMSPelnerix.Form1;
 
 namespace F4ToArduino

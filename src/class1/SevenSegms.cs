@@ -1,0 +1,6 @@
+namespace F4ToArduino.class1
+{
+    public class SevenSegms
+    {
+    }
+}
