@@ -30,9 +30,17 @@ namespace SerialBMSPelnerix
         {
             this.MainTab = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.loadButton = new System.Windows.Forms.Button();
+            this.saveButton = new System.Windows.Forms.Button();
+            this.cacheGaugesCheckBox = new System.Windows.Forms.CheckBox();
+            this.cacheDisplaysCheckBox = new System.Windows.Forms.CheckBox();
+            this.cacheLightbitsCheckBox = new System.Windows.Forms.CheckBox();
+            this.cacheMatrixCheckBox = new System.Windows.Forms.CheckBox();
+            this.cache7SegmentsCheckBox = new System.Windows.Forms.CheckBox();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.notifyLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.MainTab.SuspendLayout();
+            this.tabPage1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -48,6 +56,13 @@ namespace SerialBMSPelnerix
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.loadButton);
+            this.tabPage1.Controls.Add(this.saveButton);
+            this.tabPage1.Controls.Add(this.cacheGaugesCheckBox);
+            this.tabPage1.Controls.Add(this.cacheDisplaysCheckBox);
+            this.tabPage1.Controls.Add(this.cacheLightbitsCheckBox);
+            this.tabPage1.Controls.Add(this.cacheMatrixCheckBox);
+            this.tabPage1.Controls.Add(this.cache7SegmentsCheckBox);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -55,6 +70,81 @@ namespace SerialBMSPelnerix
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "Main";
             this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // loadButton
+            // 
+            this.loadButton.Location = new System.Drawing.Point(8, 8);
+            this.loadButton.Name = "loadButton";
+            this.loadButton.Size = new System.Drawing.Size(75, 23);
+            this.loadButton.TabIndex = 0;
+            this.loadButton.Text = "Load";
+            this.loadButton.UseVisualStyleBackColor = true;
+            this.loadButton.Click += new System.EventHandler(this.loadButton_Click);
+            // 
+            // saveButton
+            // 
+            this.saveButton.Location = new System.Drawing.Point(89, 8);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(75, 23);
+            this.saveButton.TabIndex = 1;
+            this.saveButton.Text = "Save";
+            this.saveButton.UseVisualStyleBackColor = true;
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
+            // 
+            // cacheGaugesCheckBox
+            // 
+            this.cacheGaugesCheckBox.AutoSize = true;
+            this.cacheGaugesCheckBox.Location = new System.Drawing.Point(8, 44);
+            this.cacheGaugesCheckBox.Name = "cacheGauges";
+            this.cacheGaugesCheckBox.Size = new System.Drawing.Size(220, 17);
+            this.cacheGaugesCheckBox.TabIndex = 4;
+            this.cacheGaugesCheckBox.Text = "Filter repeated gauge steps";
+            this.cacheGaugesCheckBox.UseVisualStyleBackColor = true;
+            this.cacheGaugesCheckBox.CheckedChanged += new System.EventHandler(this.cacheGaugesCheckBox_CheckedChanged);
+            // 
+            // cacheDisplaysCheckBox
+            // 
+            this.cacheDisplaysCheckBox.AutoSize = true;
+            this.cacheDisplaysCheckBox.Location = new System.Drawing.Point(8, 67);
+            this.cacheDisplaysCheckBox.Name = "cacheDisplays";
+            this.cacheDisplaysCheckBox.Size = new System.Drawing.Size(220, 17);
+            this.cacheDisplaysCheckBox.TabIndex = 5;
+            this.cacheDisplaysCheckBox.Text = "Filter repeated display texts";
+            this.cacheDisplaysCheckBox.UseVisualStyleBackColor = true;
+            this.cacheDisplaysCheckBox.CheckedChanged += new System.EventHandler(this.cacheDisplaysCheckBox_CheckedChanged);
+            // 
+            // cacheLightbitsCheckBox
+            // 
+            this.cacheLightbitsCheckBox.AutoSize = true;
+            this.cacheLightbitsCheckBox.Location = new System.Drawing.Point(8, 90);
+            this.cacheLightbitsCheckBox.Name = "cacheLightbits";
+            this.cacheLightbitsCheckBox.Size = new System.Drawing.Size(220, 17);
+            this.cacheLightbitsCheckBox.TabIndex = 6;
+            this.cacheLightbitsCheckBox.Text = "Filter repeated light bits";
+            this.cacheLightbitsCheckBox.UseVisualStyleBackColor = true;
+            this.cacheLightbitsCheckBox.CheckedChanged += new System.EventHandler(this.cacheLightbitsCheckBox_CheckedChanged);
+            // 
+            // cacheMatrixCheckBox
+            // 
+            this.cacheMatrixCheckBox.AutoSize = true;
+            this.cacheMatrixCheckBox.Location = new System.Drawing.Point(8, 113);
+            this.cacheMatrixCheckBox.Name = "cacheMatrix";
+            this.cacheMatrixCheckBox.Size = new System.Drawing.Size(220, 17);
+            this.cacheMatrixCheckBox.TabIndex = 7;
+            this.cacheMatrixCheckBox.Text = "Filter repeated matrix values";
+            this.cacheMatrixCheckBox.UseVisualStyleBackColor = true;
+            this.cacheMatrixCheckBox.CheckedChanged += new System.EventHandler(this.cacheMatrixCheckBox_CheckedChanged);
+            // 
+            // cache7SegmentsCheckBox
+            // 
+            this.cache7SegmentsCheckBox.AutoSize = true;
+            this.cache7SegmentsCheckBox.Location = new System.Drawing.Point(8, 136);
+            this.cache7SegmentsCheckBox.Name = "cache7Segments";
+            this.cache7SegmentsCheckBox.Size = new System.Drawing.Size(220, 17);
+            this.cache7SegmentsCheckBox.TabIndex = 8;
+            this.cache7SegmentsCheckBox.Text = "Filter repeated seven-segment values";
+            this.cache7SegmentsCheckBox.UseVisualStyleBackColor = true;
+            this.cache7SegmentsCheckBox.CheckedChanged += new System.EventHandler(this.cache7SegmentsCheckBox_CheckedChanged);
             // 
             // statusStrip1
             // 
@@ -79,7 +169,11 @@ namespace SerialBMSPelnerix
             this.Controls.Add(this.statusStrip1);
             this.Name = "Form1";
             this.Text = "Cockpit";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.MainTab.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -91,6 +185,13 @@ namespace SerialBMSPelnerix
 
         public System.Windows.Forms.TabControl MainTab;
         private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.Button loadButton;
+        private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.CheckBox cacheGaugesCheckBox;
+        private System.Windows.Forms.CheckBox cacheDisplaysCheckBox;
+        private System.Windows.Forms.CheckBox cacheLightbitsCheckBox;
+        private System.Windows.Forms.CheckBox cacheMatrixCheckBox;
+        private System.Windows.Forms.CheckBox cache7SegmentsCheckBox;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel notifyLabel;
     }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using F4ToArduino;
 using F4ToArduino.class1;
+using F4ToSerial.Properties;
 
 namespace SerialBMSPelnerix
 {
@@ -49,6 +52,56 @@ namespace SerialBMSPelnerix
         {
             InitializeComponent();
             mainForm = this;
+        }
+
+        /// <summary>
+        /// The settings file loaded in the last run is loaded again.
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            if (Settings.Default.lastSettingFile != "")
+                saveAndLoadSettings.loadSettings(this, Settings.Default.lastSettingFile);
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Settings.Default.lastSettingFile = lastSettingFileLoad;
+            Settings.Default.Save();
+        }
+
+        private void loadButton_Click(object sender, EventArgs e)
+        {
+            saveAndLoadSettings.loadSettings(this);
+        }
+
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            saveAndLoadSettings.saveSettings(this);
+        }
+
+        private void cacheGaugesCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            cacheGauges = cacheGaugesCheckBox.Checked;
+        }
+
+        private void cacheDisplaysCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            cacheDisplays = cacheDisplaysCheckBox.Checked;
+        }
+
+        private void cacheLightbitsCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            cacheLightbits = cacheLightbitsCheckBox.Checked;
+        }
+
+        private void cacheMatrixCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            cacheMatrix = cacheMatrixCheckBox.Checked;
+        }
+
+        private void cache7SegmentsCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            cache7Segments = cache7SegmentsCheckBox.Checked;
         }
 
         /// <summary>

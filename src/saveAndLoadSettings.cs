@@ -102,6 +102,17 @@ namespace F4ToArduino
                     lightBits_list.Add(lightbitItem.Key,my_lightBits);
                 }
 
+                // The saved states go back on the CheckBoxes placed directly on a tab page, which
+                // also sets the cache flags they drive.
+                foreach (TabPage tabPage in myCallingForm.MainTab.TabPages)
+                {
+                    foreach (CheckBox ck in tabPage.Controls.OfType<CheckBox>())
+                    {
+                        if (checkboxes.ContainsKey(ck.Name))
+                            ck.Checked = checkboxes[ck.Name];
+                    }
+                }
+
                 Form1.Displaynotify("Configuration successfully loaded from " + filename);
             }
         }

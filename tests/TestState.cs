@@ -12,7 +12,7 @@ namespace Cockpit.Tests
     {
         /// <summary>
         /// Empties every collection held in a static field of Form1, turns the cache flags off and
-        /// closes the ports left open, so each test starts from a clean set.
+        /// closes the ports left open, forgets the remembered settings file, so each test starts from a clean set.
         /// </summary>
         public static void Reset()
         {
@@ -25,6 +25,7 @@ namespace Cockpit.Tests
                 else if (value is bool) field.SetValue(null, false);
             }
             Form1.lastSettingFileLoad = "";
+            F4ToSerial.Properties.Settings.Default.lastSettingFile = "";
         }
     }
 }

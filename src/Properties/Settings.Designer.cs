@@ -32,5 +32,17 @@ namespace F4ToSerial.Properties {
                 this["SerialSpeed"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string lastSettingFile {
+            get {
+                return ((string)(this["lastSettingFile"]));
+            }
+            set {
+                this["lastSettingFile"] = value;
+            }
+        }
     }
 }
