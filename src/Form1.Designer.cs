@@ -28,15 +28,22 @@ namespace SerialBMSPelnerix
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.MainTab = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.loadButton = new System.Windows.Forms.Button();
             this.saveButton = new System.Windows.Forms.Button();
+            this.openButton = new System.Windows.Forms.Button();
+            this.closeButton = new System.Windows.Forms.Button();
             this.cacheGaugesCheckBox = new System.Windows.Forms.CheckBox();
             this.cacheDisplaysCheckBox = new System.Windows.Forms.CheckBox();
             this.cacheLightbitsCheckBox = new System.Windows.Forms.CheckBox();
             this.cacheMatrixCheckBox = new System.Windows.Forms.CheckBox();
             this.cache7SegmentsCheckBox = new System.Windows.Forms.CheckBox();
+            this.portComboBox = new System.Windows.Forms.ComboBox();
+            this.commandTextBox = new System.Windows.Forms.TextBox();
+            this.sendButton = new System.Windows.Forms.Button();
+            this.serialTimer = new System.Windows.Forms.Timer(this.components);
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.notifyLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.MainTab.SuspendLayout();
@@ -58,11 +65,16 @@ namespace SerialBMSPelnerix
             // 
             this.tabPage1.Controls.Add(this.loadButton);
             this.tabPage1.Controls.Add(this.saveButton);
+            this.tabPage1.Controls.Add(this.openButton);
+            this.tabPage1.Controls.Add(this.closeButton);
             this.tabPage1.Controls.Add(this.cacheGaugesCheckBox);
             this.tabPage1.Controls.Add(this.cacheDisplaysCheckBox);
             this.tabPage1.Controls.Add(this.cacheLightbitsCheckBox);
             this.tabPage1.Controls.Add(this.cacheMatrixCheckBox);
             this.tabPage1.Controls.Add(this.cache7SegmentsCheckBox);
+            this.tabPage1.Controls.Add(this.portComboBox);
+            this.tabPage1.Controls.Add(this.commandTextBox);
+            this.tabPage1.Controls.Add(this.sendButton);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -90,6 +102,26 @@ namespace SerialBMSPelnerix
             this.saveButton.Text = "Save";
             this.saveButton.UseVisualStyleBackColor = true;
             this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
+            // 
+            // openButton
+            // 
+            this.openButton.Location = new System.Drawing.Point(170, 8);
+            this.openButton.Name = "openButton";
+            this.openButton.Size = new System.Drawing.Size(75, 23);
+            this.openButton.TabIndex = 2;
+            this.openButton.Text = "Open";
+            this.openButton.UseVisualStyleBackColor = true;
+            this.openButton.Click += new System.EventHandler(this.openButton_Click);
+            // 
+            // closeButton
+            // 
+            this.closeButton.Location = new System.Drawing.Point(251, 8);
+            this.closeButton.Name = "closeButton";
+            this.closeButton.Size = new System.Drawing.Size(75, 23);
+            this.closeButton.TabIndex = 3;
+            this.closeButton.Text = "Close";
+            this.closeButton.UseVisualStyleBackColor = true;
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
             // cacheGaugesCheckBox
             // 
@@ -146,6 +178,38 @@ namespace SerialBMSPelnerix
             this.cache7SegmentsCheckBox.UseVisualStyleBackColor = true;
             this.cache7SegmentsCheckBox.CheckedChanged += new System.EventHandler(this.cache7SegmentsCheckBox_CheckedChanged);
             // 
+            // portComboBox
+            // 
+            this.portComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.portComboBox.FormattingEnabled = true;
+            this.portComboBox.Location = new System.Drawing.Point(8, 170);
+            this.portComboBox.Name = "portComboBox";
+            this.portComboBox.Size = new System.Drawing.Size(150, 21);
+            this.portComboBox.TabIndex = 9;
+            // 
+            // commandTextBox
+            // 
+            this.commandTextBox.Location = new System.Drawing.Point(164, 170);
+            this.commandTextBox.Name = "commandTextBox";
+            this.commandTextBox.Size = new System.Drawing.Size(250, 20);
+            this.commandTextBox.TabIndex = 10;
+            // 
+            // 
+            // sendButton
+            // 
+            this.sendButton.Location = new System.Drawing.Point(420, 169);
+            this.sendButton.Name = "sendButton";
+            this.sendButton.Size = new System.Drawing.Size(75, 23);
+            this.sendButton.TabIndex = 11;
+            this.sendButton.Text = "Send";
+            this.sendButton.UseVisualStyleBackColor = true;
+            this.sendButton.Click += new System.EventHandler(this.sendButton_Click);
+            // 
+            // serialTimer
+            // 
+            this.serialTimer.Enabled = true;
+            this.serialTimer.Tick += new System.EventHandler(this.serialTimer_Tick);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -187,11 +251,17 @@ namespace SerialBMSPelnerix
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.Button loadButton;
         private System.Windows.Forms.Button saveButton;
+        private System.Windows.Forms.Button openButton;
+        private System.Windows.Forms.Button closeButton;
         private System.Windows.Forms.CheckBox cacheGaugesCheckBox;
         private System.Windows.Forms.CheckBox cacheDisplaysCheckBox;
         private System.Windows.Forms.CheckBox cacheLightbitsCheckBox;
         private System.Windows.Forms.CheckBox cacheMatrixCheckBox;
         private System.Windows.Forms.CheckBox cache7SegmentsCheckBox;
+        private System.Windows.Forms.ComboBox portComboBox;
+        private System.Windows.Forms.TextBox commandTextBox;
+        private System.Windows.Forms.Button sendButton;
+        private System.Windows.Forms.Timer serialTimer;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel notifyLabel;
     }

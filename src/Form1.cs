@@ -55,10 +55,11 @@ namespace SerialBMSPelnerix
         }
 
         /// <summary>
-        /// The settings file loaded in the last run is loaded again.
+        /// Fills the port choice, and loads again the settings file loaded in the last run.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
+            portComboBox.Items.AddRange(SerialClass.Instance.listSerialPort().ToArray());
             if (Settings.Default.lastSettingFile != "")
                 saveAndLoadSettings.loadSettings(this, Settings.Default.lastSettingFile);
         }
@@ -66,6 +67,9 @@ namespace SerialBMSPelnerix
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             Settings.Default.lastSettingFile = lastSettingFileLoad;
+            // Mono saves a setting that was never assigned as empty, which would make SerialSpeed
+            // unreadable at the next start.
+            Settings.Default.SerialSpeed = Settings.Default.SerialSpeed;
             Settings.Default.Save();
         }
 
@@ -77,6 +81,35 @@ namespace SerialBMSPelnerix
         private void saveButton_Click(object sender, EventArgs e)
         {
             saveAndLoadSettings.saveSettings(this);
+        }
+
+        private void openButton_Click(object sender, EventArgs e)
+        {
+            if (SerialClass.Instance.openAllPorts(serial_settings))
+                Displaynotify("Serial ports opened");
+            else
+                Displaynotify("Unable to open the serial ports: set a port for a module first, or check that it is free");
+        }
+
+        private void closeButton_Click(object sender, EventArgs e)
+        {
+            if (SerialClass.Instance.closeAllOpenedPorts())
+                Displaynotify("Serial ports closed");
+            else
+                Displaynotify("Serial ports not closed: none was open, or one could not be closed");
+        }
+
+        private void sendButton_Click(object sender, EventArgs e)
+        {
+            SerialClass.Instance.addBuffer((string)portComboBox.SelectedItem, commandTextBox.Text);
+        }
+
+        /// <summary>
+        /// Sends the oldest queued command on each tick.
+        /// </summary>
+        private void serialTimer_Tick(object sender, EventArgs e)
+        {
+            SerialClass.Instance.serialWriteDataUsingBuffer();
         }
 
         private void cacheGaugesCheckBox_CheckedChanged(object sender, EventArgs e)

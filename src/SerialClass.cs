@@ -97,13 +97,6 @@ namespace F4ToArduino
                                     readyToSend = true;
                                 }
                             }
-                            else
-                            {
-                                // The value is stored in the cache before the write and stored
-                                // again after it. A failed write still leaves it cached, so the
-                                // same value is skipped next time.
-                                Form1.serial_cache[comPort].Add(parameter, data);
-                            }
                         }
                         else
                         {
@@ -141,13 +134,13 @@ namespace F4ToArduino
         }
 
         /// <summary>
-        /// Sends at most one queued command per call, starting from the newest, and removes it only
+        /// Sends at most one queued command per call, starting from the oldest, and removes it only
         /// when the write succeeds. Parameter "buffer" matches no cached prefix, so it is never
         /// skipped as a repeat.
         /// </summary>
         public bool serialWriteDataUsingBuffer()
         {
-            for (int i = Form1.serialBuffer.Count - 1; i >= 0; i--)
+            for (int i = 0; i < Form1.serialBuffer.Count; i++)
             {
                 string serialwrite = Form1.serialBuffer[i];
                 // pieces[0] is the port and pieces[1] the command, as built by addBuffer.
