@@ -36,6 +36,24 @@ namespace Cockpit.Tests
             return File.ReadAllText(log).Substring((int)logStart);
         }
 
+        void OpenTheBoardPort()
+        {
+            Form1.serial_settings["aft"] = port;
+            Assert.True(serial.openAllPorts(Form1.serial_settings));
+        }
+
+        /// <summary>
+        /// Lets the main window's timer tick until the queue is empty or two seconds have passed.
+        /// </summary>
+        static void LetTheTimerRun()
+        {
+            for (int i = 0; i < 20 && Form1.serialBuffer.Count > 0; i++)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+        }
+
         static void Click(Form form, string button)
         {
             ((Button)form.Controls.Find(button, true).Single()).PerformClick();
@@ -78,20 +96,11 @@ namespace Cockpit.Tests
                 Click(form, "sendButton");
                 Assert.Single(Form1.serialBuffer);
 
-                for (int i = 0; i < 20 && Form1.serialBuffer.Count > 0; i++)
-                {
-                    Thread.Sleep(100);
-                    Application.DoEvents();
-                }
+                LetTheTimerRun();
                 Assert.Single(Form1.serialBuffer);
 
-                Form1.serial_settings["aft"] = port;
-                Assert.True(serial.openAllPorts(Form1.serial_settings));
-                for (int i = 0; i < 20 && Form1.serialBuffer.Count > 0; i++)
-                {
-                    Thread.Sleep(100);
-                    Application.DoEvents();
-                }
+                OpenTheBoardPort();
+                LetTheTimerRun();
                 Assert.Empty(Form1.serialBuffer);
                 Assert.Equal("\rsetstep_aft:100\r", Received());
             }
@@ -100,8 +109,7 @@ namespace Cockpit.Tests
         [Fact]
         public void QueuedCommandsAreSentOldestFirst()
         {
-            Form1.serial_settings["aft"] = port;
-            serial.openAllPorts(Form1.serial_settings);
+            OpenTheBoardPort();
             serial.addBuffer(port, "setstep_aft:100");
             serial.addBuffer(port, "setstep_aft:200");
             Assert.True(serial.serialWriteDataUsingBuffer());
@@ -113,8 +121,7 @@ namespace Cockpit.Tests
         [Fact]
         public void RepeatedValuesAreSkippedOnlyWhenTheirKindIsFiltered()
         {
-            Form1.serial_settings["aft"] = port;
-            serial.openAllPorts(Form1.serial_settings);
+            OpenTheBoardPort();
             Form1.cacheGauges = true;
             serial.serialWriteData(port, "setstep_aft", "100");
             serial.serialWriteData(port, "setstep_aft", "100");
@@ -128,8 +135,7 @@ namespace Cockpit.Tests
         [Fact]
         public void AValueWhoseWriteFailedIsSentAgain()
         {
-            Form1.serial_settings["aft"] = port;
-            serial.openAllPorts(Form1.serial_settings);
+            OpenTheBoardPort();
             Form1.cacheGauges = true;
             serial.listOpenedPorts()[port].Close();
             Assert.False(serial.serialWriteData(port, "setstep_aft", "300"));
