@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using F4ToArduino;
@@ -54,11 +53,6 @@ namespace Cockpit.Tests
             }
         }
 
-        static void Click(Form form, string button)
-        {
-            ((Button)form.Controls.Find(button, true).Single()).PerformClick();
-        }
-
         [Fact]
         public void OpenAndCloseButtonsOpenTheConfiguredPortAndCloseIt()
         {
@@ -66,11 +60,11 @@ namespace Cockpit.Tests
             {
                 form.Show();
                 Form1.serial_settings["aft"] = port;
-                Click(form, "openButton");
+                TestState.Find<Button>(form, "openButton").PerformClick();
                 Assert.True(serial.listOpenedPorts()[port].IsOpen);
                 Assert.Equal("\r", Received());
 
-                Click(form, "closeButton");
+                TestState.Find<Button>(form, "closeButton").PerformClick();
                 Assert.Empty(serial.listOpenedPorts());
                 Assert.Empty(Form1.serial_cache);
                 Assert.False(serial.closeAllOpenedPorts());
@@ -90,10 +84,10 @@ namespace Cockpit.Tests
             using (var form = new Form1())
             {
                 form.Show();
-                ((ComboBox)form.Controls.Find("portComboBox", true).Single()).SelectedItem = port;
-                form.Controls.Find("commandTextBox", true).Single().Text = " setstep_aft:100 ";
-                Click(form, "sendButton");
-                Click(form, "sendButton");
+                TestState.Find<ComboBox>(form, "portComboBox").SelectedItem = port;
+                TestState.Find<TextBox>(form, "commandTextBox").Text = " setstep_aft:100 ";
+                TestState.Find<Button>(form, "sendButton").PerformClick();
+                TestState.Find<Button>(form, "sendButton").PerformClick();
                 Assert.Single(Form1.serialBuffer);
 
                 LetTheTimerRun();

@@ -18,11 +18,6 @@ namespace Cockpit.Tests
             new loadingDefault();
         }
 
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         static Control FindInside(Control parent, System.Func<Control, bool> match)
         {
             foreach (Control child in parent.Controls)
@@ -49,7 +44,7 @@ namespace Cockpit.Tests
                 ((Button)FindInside(dialog, c => c is Button && c.Text == "Save")).PerformClick();
             };
             answer.Start();
-            Find<Button>(form, "saveButton").PerformClick();
+            TestState.Find<Button>(form, "saveButton").PerformClick();
         }
 
         [Fact]
@@ -59,7 +54,7 @@ namespace Cockpit.Tests
             {
                 form.Show();
                 Form1.serial_settings["aft"] = "/dev/ttyACM5";
-                Find<CheckBox>(form, "cacheGauges").Checked = true;
+                TestState.Find<CheckBox>(form, "cacheGauges").Checked = true;
                 SaveThroughDialog(form, Path.Combine(folder, "cockpit.XML"));
 
                 string saved = Path.Combine(folder, "cockpit.XML.xml");
@@ -69,11 +64,11 @@ namespace Cockpit.Tests
                 Assert.Contains("\"aft\":\"/dev/ttyACM5\"", text);
 
                 Form1.serial_settings["aft"] = "";
-                Find<CheckBox>(form, "cacheGauges").Checked = false;
+                TestState.Find<CheckBox>(form, "cacheGauges").Checked = false;
                 saveAndLoadSettings.loadSettings(form, saved);
 
                 Assert.Equal("/dev/ttyACM5", Form1.serial_settings["aft"]);
-                Assert.True(Find<CheckBox>(form, "cacheGauges").Checked);
+                Assert.True(TestState.Find<CheckBox>(form, "cacheGauges").Checked);
                 Assert.True(Form1.cacheGauges);
                 Assert.Equal(saved, Form1.lastSettingFileLoad);
             }

@@ -1,5 +1,7 @@
 using System.Collections;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using F4ToArduino;
 using SerialBMSPelnerix;
 using Xunit;
@@ -26,6 +28,11 @@ namespace Cockpit.Tests
             }
             Form1.lastSettingFileLoad = "";
             F4ToSerial.Properties.Settings.Default.lastSettingFile = "";
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
         }
     }
 }
