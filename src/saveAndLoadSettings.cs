@@ -20,8 +20,8 @@ namespace F4ToArduino
     {
         /// <summary>
         /// With lastSettingFile set, that path is loaded without asking; otherwise the user picks a
-        /// file. A missing file or a cancelled dialog only shows a notice and leaves the current
-        /// settings untouched.
+        /// file. A missing file, a file that is not a setup or a cancelled dialog only shows a
+        /// notice and leaves the current settings untouched.
         /// </summary>
         public static void loadSettings(Form callingForm, string lastSettingFile = null)
         {
@@ -57,15 +57,23 @@ namespace F4ToArduino
             }
             if (filename != null)
             {
-                // Nothing is cleared until a file is known to exist, so a failed pick keeps the
-                // current setup.
+                XmlSerializer xml_serializer = new XmlSerializer(typeof(Parameters));
+                Parameters savedParameters;
+                try
+                {
+                    using (FileStream reading_filestream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
+                        savedParameters = (Parameters)xml_serializer.Deserialize(reading_filestream);
+                }
+                catch (InvalidOperationException)
+                {
+                    Form1.Displaynotify("Unable to load the file ...");
+                    return;
+                }
+                // Nothing is cleared until the file has been read, so a failed pick or a file
+                // that is not a setup keeps the current setup.
                 lightBits_list.Clear();
                 serial_settings.Clear();
                 lastSettingFileLoad = filename;
-                XmlSerializer xml_serializer = new XmlSerializer(typeof(Parameters));
-                FileStream reading_filestream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-                Parameters savedParameters = (Parameters)xml_serializer.Deserialize(reading_filestream);
-                reading_filestream.Close();
 
                 // These sections are always written by saveSettings, so they are read without a
                 // null check and replace the current collections outright.

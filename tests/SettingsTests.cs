@@ -75,15 +75,20 @@ namespace Cockpit.Tests
         }
 
         [Fact]
-        public void LoadingAMissingFileLeavesTheTables()
+        public void LoadingAMissingOrUnreadableFileLeavesTheTables()
         {
+            string other = Path.Combine(folder, "other.xml");
+            File.WriteAllText(other, "<note>not a setup</note>");
             using (var form = new Form1())
             {
                 var before = Form1.serial_settings;
-                saveAndLoadSettings.loadSettings(form, Path.Combine(folder, "gone.xml"));
-                Assert.Same(before, Form1.serial_settings);
-                Assert.Equal(27, Form1.serial_settings.Count);
-                Assert.Equal("", Form1.lastSettingFileLoad);
+                foreach (string file in new[] { Path.Combine(folder, "gone.xml"), other })
+                {
+                    saveAndLoadSettings.loadSettings(form, file);
+                    Assert.Same(before, Form1.serial_settings);
+                    Assert.Equal(27, Form1.serial_settings.Count);
+                    Assert.Equal("", Form1.lastSettingFileLoad);
+                }
             }
         }
 
