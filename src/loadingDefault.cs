@@ -406,8 +406,6 @@ namespace F4ToArduino
         /// </summary>
         public static void setLightBitMatrix()
         {
-            
-            lightBits currentOBject = new lightBits();
             matrix settingMatrix = new matrix();
             // Zero rows and columns means an unconfigured matrix with no cells.
             settingMatrix.Cols = 0;
