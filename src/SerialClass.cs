@@ -63,7 +63,7 @@ namespace F4ToArduino
         /// </summary>
         public bool serialWriteData(string comPort,string parameter, string data)
         {
-            bool readyToSend = false;
+            bool unchanged = false;
             if (_serialPort.Count == 0)
             {
                 Dbg("All Ports coms are closed");
@@ -90,11 +90,10 @@ namespace F4ToArduino
                         {
                             if (Form1.serial_cache[comPort].ContainsKey(parameter))
                             {
-                                // An unchanged value sets readyToSend, which here means "skip the
-                                // write".
+                                // A value equal to the last one sent is not written again.
                                 if (Form1.serial_cache[comPort][parameter] == data)
                                 {
-                                    readyToSend = true;
+                                    unchanged = true;
                                 }
                             }
                         }
@@ -113,7 +112,7 @@ namespace F4ToArduino
                     // The first write to a port only creates its cache, so it is always sent.
                     Form1.serial_cache.Add(comPort, new System.Collections.Generic.Dictionary<string, string>());
                 }
-                if (!readyToSend)
+                if (!unchanged)
                 {
                     // Data is trimmed and ended with a carriage return. For example, " 12 " goes
                     // out as "12\r".
@@ -122,7 +121,7 @@ namespace F4ToArduino
                     Form1.serial_cache[comPort][parameter] = data;
                 } else
                 {
-                    // Not Ready so do nothing
+                    // Unchanged so do nothing
                 }
                 return true;
             }
