@@ -44,10 +44,10 @@ namespace F4ToArduino
                 dialog.Title = "Please select an XML backup file to load ...";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    string intput_filename = dialog.FileName;
-                    if (File.Exists(intput_filename))
+                    string input_filename = dialog.FileName;
+                    if (File.Exists(input_filename))
                     {
-                        filename = intput_filename;
+                        filename = input_filename;
                     }
                     else
                         Form1.Displaynotify("File not exist ...");
