@@ -42,7 +42,7 @@ namespace SerialBMSPelnerix
         public static SortedList<string, matrix> lightBits_matrix_info = new SortedList<string, matrix>();
         public static SortedList<int, lightBits> lightBits_list = new SortedList<int, lightBits>();
         public static SortedList<string, SortedList<int, lightBitsMatrix>> lightBits_matrix_function_list = new SortedList<string, SortedList<int, lightBitsMatrix>>();
-        public static SortedList<string, SevenSegms> sevenSgems = new SortedList<string, SevenSegms>();
+        public static SortedList<string, SevenSegms> sevenSegms = new SortedList<string, SevenSegms>();
         public static SortedList<int, bcdDecoder> bcd_decoder_list = new SortedList<int, bcdDecoder>();
         public static string lastSettingFileLoad = "";
 

@@ -94,7 +94,7 @@ namespace F4ToArduino
                 if (savedParameters.lightBits_matrix_function_list != null)
                     lightBits_matrix_function_list = JsonConvert.DeserializeObject<SortedList<string, SortedList<int, lightBitsMatrix>>>(savedParameters.lightBits_matrix_function_list);
                 if (savedParameters.sevenSegments != null)
-                    sevenSgems = JsonConvert.DeserializeObject<SortedList<string, SevenSegms>>(savedParameters.sevenSegments);
+                    sevenSegms = JsonConvert.DeserializeObject<SortedList<string, SevenSegms>>(savedParameters.sevenSegments);
                 if (savedParameters.bcdDecoder != null)
                     bcd_decoder_list = JsonConvert.DeserializeObject<SortedList<int, bcdDecoder>>(savedParameters.bcdDecoder);
                 SortedList<int, lightBits> savedLightBits = JsonConvert.DeserializeObject<SortedList<int, lightBits>>(savedParameters.lightBits_settings);
@@ -172,7 +172,7 @@ namespace F4ToArduino
                     p.lightBits_matrix_info = JsonConvert.SerializeObject(lightBits_matrix_info);
                     p.lightBits_matrix_function_list = JsonConvert.SerializeObject(lightBits_matrix_function_list);
                     p.bcdDecoder = JsonConvert.SerializeObject(bcd_decoder_list);
-                    p.sevenSegments = JsonConvert.SerializeObject(sevenSgems);
+                    p.sevenSegments = JsonConvert.SerializeObject(sevenSegms);
                     p.sevenDigitsStates = JsonConvert.SerializeObject(bcd_digit_state);
 
                     Extension = Path.GetExtension(filename);
