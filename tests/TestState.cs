@@ -13,8 +13,9 @@ namespace Cockpit.Tests
     static class TestState
     {
         /// <summary>
-        /// Empties every collection held in a static field of Form1, turns the cache flags off and
-        /// closes the ports left open, forgets the remembered settings file, so each test starts from a clean set.
+        /// Empties every collection held in a static field of Form1, turns the cache flags off,
+        /// closes the ports left open and forgets the remembered settings file, so each test
+        /// starts from a clean set.
         /// </summary>
         public static void Reset()
         {
